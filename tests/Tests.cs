@@ -14,7 +14,7 @@ class Tests {
 
     static string Install(Action<Form> answer) {
         var timer = new Timer { Enabled = true };
-        timer.Tick += (s, e) => { if (Application.OpenForms.Count > 0) { timer.Stop(); answer(Application.OpenForms[0]); } };
+        timer.Tick += (s, e) => { timer.Stop(); answer(Application.OpenForms[0]); };
         try {
             new CustomAction.CustomAction { Context = new InstallContext(null, new[] { "/server=build01" }) }.Install(new Hashtable());
             return "installed";

@@ -8,11 +8,12 @@ namespace WorkbenchDeployerConfig
         {
             if (source.SchemaClassName != "domainDNS")
             {
+                var parent = source.Parent;
                 // No parent means the top was reached without a domain, so empty string.
-                if (source.Parent == null) return "";
+                if (parent == null) return "";
                 // Recursion climbs one parent per call until an entry whose schema class is
                 // domainDNS is reached.
-                return GetDomainName(source.Parent);
+                using (parent) return GetDomainName(parent);
             }
             return source.Properties["Name"].Value.ToString();
         }
