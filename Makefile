@@ -1,6 +1,6 @@
 R=-r:System.Windows.Forms -r:System.Configuration.Install -r:System.DirectoryServices
 
-bin/CustomAction.dll: */src/*.cs
+bin/CustomAction.dll: src/*/*.cs
 	mkdir -p bin
 	mcs -t:library $(R) -out:$@ $^
 
